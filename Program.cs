@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 
 public static class Program
@@ -21,16 +22,13 @@ public static class Program
         }
         program.__DoorLock();
         PULSE_GEN.Clock += 100;
-        return string.Join(" ", typeof(DoorLock).GetFields()
-            .Where(field => field.GetCustomAttribute<__FieldAttribute>()?.Type == FieldType.Output)
-            .Select(field => $"{field.Name}={field.GetValue(program)}"));
+        return $"UnlockDoor={program.UnlockDoor} LightWhite={program.LightWhite}";
     }
 
     public static void Main()
     {
         var program = Start();
-        string line;
-        while ((line = Console.ReadLine()) != null)
+        while (Console.ReadLine() is string line)
             Console.WriteLine(Cycle(program, line));
     }
 }

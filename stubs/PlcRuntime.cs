@@ -1,4 +1,6 @@
-// Stand-in for the PLC runtime: the field attribute and the function blocks SR and PULSE_GEN.
+// Stand-in for the PLC runtime: its field attribute and the function blocks SR and PULSE_GEN.
+using System;
+
 public enum FieldType { Input, Output, Constant }
 
 public class __FieldAttribute : Attribute
@@ -6,11 +8,8 @@ public class __FieldAttribute : Attribute
     public readonly FieldType Type;
     public readonly int Value;
 
-    public __FieldAttribute(FieldType type, int value, int unknown1, int unknown2, bool unknown3)
-    {
-        Type = type;
-        Value = value;
-    }
+    public __FieldAttribute(FieldType type, int value, int unknown1, int unknown2, bool unknown3) =>
+        (Type, Value) = (type, value);
 }
 
 public struct SR
@@ -24,7 +23,6 @@ public struct SR
 
 public struct PULSE_GEN
 {
-    // Milliseconds since start; the host moves it on each cycle.
     public static int Clock;
     public bool IN, Q;
     public int PTH, PTL;
